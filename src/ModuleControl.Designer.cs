@@ -12,8 +12,7 @@ using Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule.DataConvertor
 using Quaretix.InShop.Designer.Codebooks;
 using Quaretix.InShop.BusinessLayer;
 using Quaretix.InShop.DataExchange.DataConnectors;
-using Quaretix.InShop.DataExchange.DataConnectors.DataConnectionLayer;
-using Quaretix.InShop.DataExchange.DataConnectors.UIMappingHelper;
+using static Quaretix.InShop.DataExchange.DataConnectors.UIMappingHelper;
 using Quaretix.InShop.DataConnectors.Configurations;
 using Quaretix.InShop.DataConnectors.Configurations.Designer;
 using Quaretix.InShop.DataExchange.DataConnectors.UniversalXML;
@@ -22,7 +21,6 @@ using System.IO;
 using System.Diagnostics;
 using System.Collections.Generic;
 using System.Text;
-using Quaretix.InShop.Modules;
 
 
 namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
@@ -575,12 +573,12 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
 
 		private void tsbImport_Click(object sender, System.EventArgs e)
 		{
-			ShowWizard(WizardMode.ImportDocumentJob);
+			ShowWizard(WizardMode.Import);
 		}
 
 		private void tsbExport_Click(object sender, System.EventArgs e)
 		{
-			ShowWizard(WizardMode.ExportDocumentJob);
+			ShowWizard(WizardMode.Export);
 		}
 
 		private void tsbConvert_Click(object sender, System.EventArgs e)

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Quaretix.InShop.DataConnectors.DataExchangeLayer;
 using Quaretix.InShop.DataExchange.DataConnectors;
-using Quaretix.InShop.DataExchange.ConfigManager;
 using Quaretix.InShop.UniversalXMLConnectors;
 
 namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
@@ -41,14 +40,14 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
             dgvMapping.Columns[0].InheritedStyle.BackColor = System.Drawing.Color.LightGray;
 
             switch (UniversalXMLTabMapping.StringToTabMappingType(tabNameID)) {
-                case eTabMappingType.PriceList: _tpParent.Text = InstanceInfo.Infrastructure.LanguageManager.GetString(this, "PriceList"); break;
-                case eTabMappingType.Language: _tpParent.Text = InstanceInfo.Infrastructure.LanguageManager.GetString(this, "Languages"); break;
-                case eTabMappingType.Currency: _tpParent.Text = InstanceInfo.Infrastructure.LanguageManager.GetString(this, "Currency"); break;
-                case eTabMappingType.Country: _tpParent.Text = InstanceInfo.Infrastructure.LanguageManager.GetString(this, "Country"); break;
-                case eTabMappingType.VatRateMapping: _tpParent.Text = InstanceInfo.Infrastructure.LanguageManager.GetString(this, "VatRateTypes"); break;
-                case eTabMappingType.PaymentTypeMapping: _tpParent.Text = InstanceInfo.Infrastructure.LanguageManager.GetString(this, "Payment"); break;
-                case eTabMappingType.DeliveryMethodMapping: _tpParent.Text = InstanceInfo.Infrastructure.LanguageManager.GetString(this, "DeliveryMethods"); break;
-                case eTabMappingType.OrderStateMapping: _tpParent.Text = InstanceInfo.Infrastructure.LanguageManager.GetString(this, "OrderState"); break;
+                case eTabMappingType.PriceListes: _tpParent.Text = InstanceInfo.Infrastructure.LanguageManager.GetString(this, "PriceList"); break;
+                case eTabMappingType.Languages: _tpParent.Text = InstanceInfo.Infrastructure.LanguageManager.GetString(this, "Languages"); break;
+                case eTabMappingType.Currencies: _tpParent.Text = InstanceInfo.Infrastructure.LanguageManager.GetString(this, "Currency"); break;
+                case eTabMappingType.Countries: _tpParent.Text = InstanceInfo.Infrastructure.LanguageManager.GetString(this, "Country"); break;
+                case eTabMappingType.RateTypes: _tpParent.Text = InstanceInfo.Infrastructure.LanguageManager.GetString(this, "VatRateTypes"); break;
+                case eTabMappingType.Payments: _tpParent.Text = InstanceInfo.Infrastructure.LanguageManager.GetString(this, "Payment"); break;
+                case eTabMappingType.DeliveryMethods: _tpParent.Text = InstanceInfo.Infrastructure.LanguageManager.GetString(this, "DeliveryMethods"); break;
+                case eTabMappingType.OrderState: _tpParent.Text = InstanceInfo.Infrastructure.LanguageManager.GetString(this, "OrderState"); break;
                 default:
                     // Unknown tab IDs are shown as their raw text.
                     _tpParent.Text = tabNameID;

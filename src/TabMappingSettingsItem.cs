@@ -3,7 +3,7 @@ using Quaretix.InShop.DataExchange.DataConnectors.UniversalXML;
 using Quaretix.InShop.UniversalXMLConnectors;
 using Quaretix.InShop.DataConnectors.DataExchangeLayer;
 using Quaretix.InShop.BusinessLayer;
-using Quaretix.InShop.DataExchange.DataConnectors.UIMappingHelper;
+using static Quaretix.InShop.DataExchange.DataConnectors.UIMappingHelper;
 
 namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
 {
