@@ -349,7 +349,7 @@ namespace Quaretix.InShop.Designer.Modules.Exchange
 
         public void RunActionAsync()
         {
-            SynchronizationContext context = SynchronizationContext.Current ?? new WindowsFormsSynchronizationContext();
+            SynchronizationContext context = SynchronizationContext.Current as WindowsFormsSynchronizationContext ?? new WindowsFormsSynchronizationContext();
             EnumExchangeMethod method = ExchangeMethod;
             Action<string> log = line => context.Post(delegate { AddLine(line); }, null);
             ThreadPool.QueueUserWorkItem(delegate
