@@ -480,6 +480,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
 						txtStylesheetTemplatesLocation.Text = _connectorManager.Settings.StylesheetLocation;
 				}
 				chbUseTreeAsDepartment.Checked = _connectorManager.Settings.UseTreeAsDepartment;
+				cbLogService.Checked = _connectorManager.Settings.LogServiceEnable;
 
 				if (!string.IsNullOrEmpty(this._connectorManager.Settings.Level))
 					this._selectedLevel = InstanceInfo.Infrastructure.BusinessCore.GetLevelByExternalID(this._connectorManager.Settings.Level);

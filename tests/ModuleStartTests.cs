@@ -46,5 +46,24 @@ namespace Quaretix.InShop.Tests
                 Assert.False(dialogShown);
             }
         }
+
+        [Fact]
+        public void ClosingTheModuleAsksBeforeSavingUnsavedChanges()
+        {
+            using (var host = new TestHost())
+            {
+                TestHost.Field<TextBox>(host.Control, "txtStylesheetTemplatesLocation").Text = "/styles/unsaved";
+                TestHost.AnswerDialogs(dialog => dialog.DialogResult = DialogResult.No);
+                host.Module.Close();
+                host.Start();
+                Assert.NotEqual("/styles/unsaved", TestHost.Field<TextBox>(host.Control, "txtStylesheetTemplatesLocation").Text);
+
+                TestHost.Field<TextBox>(host.Control, "txtStylesheetTemplatesLocation").Text = "/styles/saved";
+                TestHost.AnswerDialogs(dialog => dialog.DialogResult = DialogResult.Yes);
+                host.Module.Close();
+                host.Start();
+                Assert.Equal("/styles/saved", TestHost.Field<TextBox>(host.Control, "txtStylesheetTemplatesLocation").Text);
+            }
+        }
     }
 }

@@ -46,6 +46,9 @@ namespace Quaretix.InShop.Tests
 
         public void Dispose()
         {
+            foreach (Timer timer in Answers)
+                timer.Dispose();
+            Answers.Clear();
             Window.Dispose();
             try { Directory.Delete(Folder, true); } catch (IOException) { }
         }
@@ -72,10 +75,13 @@ namespace Quaretix.InShop.Tests
             }
         }
 
+        private static readonly System.Collections.Generic.List<Timer> Answers = new System.Collections.Generic.List<Timer>();
+
         /// <summary>Answers the next modal dialog: the handler gets the dialog and closes it.</summary>
         public static void AnswerDialogs(Action<Form> answer)
         {
             var timer = new Timer { Interval = 50 };
+            Answers.Add(timer);
             timer.Tick += delegate
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);

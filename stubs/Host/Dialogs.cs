@@ -56,9 +56,9 @@ namespace Quaretix.InShop.Designer.GUI.Dialogs
             Controls.Add(cancel);
             AcceptButton = ok;
             CancelButton = cancel;
-            FormClosed += delegate
+            ok.Click += delegate
             {
-                if (DialogResult == DialogResult.OK && _dontAsk.Checked)
+                if (_dontAsk.Checked)
                     connectorManager.UniversalXMLSettings.ShowConfirmChangeES = false;
             };
         }

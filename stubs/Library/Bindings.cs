@@ -39,13 +39,12 @@ namespace Quaretix.InShop.DataConnectors.DataExchangeLayer
         }
 
         /// <summary>
-        /// A copy of target with what this binding sets laid over it; a null address, method or
+        /// A copy of target, under its name, with what this binding sets laid over it; a null address, method or
         /// parameter value and a zero timeout are not set, an empty one is.
         /// </summary>
         public UniversalBinding Clone(UniversalBinding target)
         {
             UniversalBinding result = target.Clone();
-            result.Name = Name;
             result.enumConnectionType = enumConnectionType;
             result.guiConfigure = guiConfigure;
             result.Required = result.Required || Required;

@@ -40,8 +40,12 @@ namespace Quaretix.InShop.DataExchange.DataConnectors.UniversalXML
             _section = section;
         }
 
+        /// <summary>True while the stored values are being read back.</summary>
+        protected bool Loading { get; private set; }
+
         public void Load()
         {
+            Loading = true;
             foreach (var property in GetType().GetProperties().Where(p => p.CanWrite && _config.ValueExists(_section, p.Name)))
             {
                 string value = _config.ReadString(_section, property.Name);
@@ -51,6 +55,7 @@ namespace Quaretix.InShop.DataExchange.DataConnectors.UniversalXML
                     : Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
                 property.SetValue(this, parsed, null);
             }
+            Loading = false;
         }
 
         public void Save()
@@ -79,8 +84,8 @@ namespace Quaretix.InShop.DataExchange.DataConnectors.UniversalXML
                 _configIdentityName = DataConnectorDeployer.GetAllConfigIdentityNames(typeof(UniversalXMLConnector)).FirstOrDefault();
         }
 
-        public string ConfigIdentityName { get { return _configIdentityName; } set { _configIdentityName = value; Save(); } }
-        public bool ShowConfirmChangeES { get { return _showConfirmChangeES; } set { _showConfirmChangeES = value; Save(); } }
+        public string ConfigIdentityName { get { return _configIdentityName; } set { _configIdentityName = value; if (!Loading) Save(); } }
+        public bool ShowConfirmChangeES { get { return _showConfirmChangeES; } set { _showConfirmChangeES = value; if (!Loading) Save(); } }
     }
 
     /// <summary>The settings of one configuration identity.</summary>
@@ -225,17 +230,18 @@ namespace Quaretix.InShop.DataExchange.DataConnectors.UniversalXML
         }
 
         /// <summary>
-        /// A binding as a run sees it: the import channel's binding of the same name, the saved
-        /// parent binding, the configured binding and the saved one (named prefix + name), each
-        /// laid over the one before.
+        /// A binding as a run sees it: the import channel's binding of that name, the saved parent
+        /// binding, the configured binding (when it is not the channel's own) and the saved one
+        /// (named prefix + name), each laid over the one before.
         /// </summary>
-        internal UniversalBinding EffectiveBinding(Configuration configuration, UniversalBinding configured, string savedBindings, string prefix)
+        internal UniversalBinding EffectiveBinding(Configuration configuration, string name, UniversalBinding configured, string savedBindings, string prefix)
         {
-            UniversalBinding result = UniversalBinding.GetUniversalBinding(configuration.Channels.Import.UniversalBindings, configured.Name, null);
+            UniversalBinding result = null;
             foreach (UniversalBinding layer in new[] {
-                UniversalBinding.GetUniversalBinding(UniversalXMLSetuper.GetBindingsFromString(Settings.ParentBindings), configured.Name, null),
+                UniversalBinding.GetUniversalBinding(configuration.Channels.Import.UniversalBindings, name, null),
+                UniversalBinding.GetUniversalBinding(UniversalXMLSetuper.GetBindingsFromString(Settings.ParentBindings), name, null),
                 configured,
-                UniversalBinding.GetUniversalBinding(UniversalXMLSetuper.GetBindingsFromString(savedBindings), configured.Name, prefix) })
+                UniversalBinding.GetUniversalBinding(UniversalXMLSetuper.GetBindingsFromString(savedBindings), name, prefix) })
             {
                 if (layer != null)
                     result = result == null ? layer.Clone() : layer.Clone(result);
@@ -254,7 +260,7 @@ namespace Quaretix.InShop.DataExchange.DataConnectors.UniversalXML
             XElement root = XElement.Load(GuiConfigurationPath);
             XElement channels = root.Element("Channels");
             foreach (XElement binding in channels.Element("Import").Element("UniversalBindings").Elements("UniversalBinding").ToList())
-                Replace(binding, EffectiveBinding(configuration, UniversalBinding.FromXml(binding), null, null), "Base", result);
+                Replace(binding, EffectiveBinding(configuration, (string)binding.Attribute("Name"), null, null, null), "Base", result);
             foreach (XElement entity in channels.Elements().SelectMany(c => c.Element("ExchangeEntities").Elements("ExchangeEntity")))
             {
                 string entityName = (string)entity.Attribute("Name");
@@ -263,7 +269,7 @@ namespace Quaretix.InShop.DataExchange.DataConnectors.UniversalXML
                     string guiID = (string)parameter.Attribute("guiID") ?? string.Empty;
                     string owner = guiID.StartsWith("Codebook") ? guiID.Substring(8) : entityName;
                     foreach (XElement binding in parameter.Elements("UniversalBinding").ToList())
-                        Replace(binding, EffectiveBinding(configuration, UniversalBinding.FromXml(binding), Settings.BindingsOf(owner), (string)parameter.Attribute("Value")), entityName + "/" + (string)parameter.Attribute("Value"), result);
+                        Replace(binding, EffectiveBinding(configuration, (string)binding.Attribute("Name"), UniversalBinding.FromXml(binding), Settings.BindingsOf(owner), (string)parameter.Attribute("Value")), entityName + "/" + (string)parameter.Attribute("Value"), result);
                 }
             }
             root.Add(new XElement("Mappings", Enum.GetNames(typeof(eTabMappingType)).SelectMany(tab =>

@@ -203,7 +203,7 @@ namespace Quaretix.InShop.DataExchange.DataConnectors.UniversalXML
                         string tab = qp.guiID.Substring(8);
                         foreach (UniversalBinding configured in qp.UniversalBindings)
                         {
-                            UniversalBinding binding = connectorManager.EffectiveBinding(configuration, configured, connectorManager.Settings.BindingsOf(tab), qp.Value);
+                            UniversalBinding binding = connectorManager.EffectiveBinding(configuration, configured.Name, configured, connectorManager.Settings.BindingsOf(tab), qp.Value);
                             string source = Path.Combine(binding.Address, binding.Method);
                             Directory.CreateDirectory(path);
                             new XElement("Codebook", XElement.Load(source).Elements("Item")).Save(Path.Combine(path, tab + ".xml"));
