@@ -30,6 +30,7 @@ namespace Quaretix.InShop.Example
         public static DesignerInfrastructure CreateInfrastructure(string dataFolder)
         {
             var infrastructure = new DesignerInfrastructure(dataFolder);
+            Directory.CreateDirectory(infrastructure.ShopServerFolder);
             BusinessCore core = infrastructure.BusinessCore;
             core.PriceLists.Add(new PriceList { ExternalID = "RETAIL", Description = "Retail prices" });
             core.PriceLists.Add(new PriceList { ExternalID = "WHOLESALE", Description = "Wholesale prices" });

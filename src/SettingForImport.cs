@@ -234,8 +234,9 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
             this.rbImportAccountsChanges.Checked = ExchangeWizard.ConnectorManager.Settings.ImportAccountsChanges;
             this.rbImportAccountAll.Checked = ExchangeWizard.ConnectorManager.Settings.ImportAccountsAll;
 
-            // The three lookups share one connector key and differ only in the operation key.
-            DateTime ldC = DBLastTransfer.getLastTransfer(ExchangeWizard.ConnectorManager.Infrastructure.BusinessCore.DBEngineMod, "PohodaConnector", "ImportCustomer");
+            // The three lookups read the dates ViewRunning records: connector key "UniXMLConnector" and
+            // the entity name.
+            DateTime ldC = DBLastTransfer.getLastTransfer(ExchangeWizard.ConnectorManager.Infrastructure.BusinessCore.DBEngineMod, "UniXMLConnector", "Customer");
 
             // MinValue means no recorded transfer, so only its date part is shown. A real transfer
             // shows date and time.
@@ -260,7 +261,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
             this.rbImportOrdersChanges.Checked = ExchangeWizard.ConnectorManager.Settings.ImportOrdersChanges;
             this.rbImportOrdersAll.Checked = ExchangeWizard.ConnectorManager.Settings.ImportOrdersAll;
 
-            DateTime ldO = DBLastTransfer.getLastTransfer(ExchangeWizard.ConnectorManager.Infrastructure.BusinessCore.DBEngineMod, "PohodaConnector", "ImportOrder");
+            DateTime ldO = DBLastTransfer.getLastTransfer(ExchangeWizard.ConnectorManager.Infrastructure.BusinessCore.DBEngineMod, "UniXMLConnector", "Order");
 
             if (ldO == DateTime.MinValue)
             {
@@ -287,7 +288,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
             this.rbImportProductsAll.Checked = ExchangeWizard.ConnectorManager.Settings.ImportProductsAll;
             this.rbImportProductsMirror.Checked = ExchangeWizard.ConnectorManager.Settings.ImportProductsMirror;
 
-            DateTime ldP = DBLastTransfer.getLastTransfer(ExchangeWizard.ConnectorManager.Infrastructure.BusinessCore.DBEngineMod, "PohodaConnector", "ImportProduct");
+            DateTime ldP = DBLastTransfer.getLastTransfer(ExchangeWizard.ConnectorManager.Infrastructure.BusinessCore.DBEngineMod, "UniXMLConnector", "Products");
 
             if (ldP == DateTime.MinValue)
             {
