@@ -28,7 +28,7 @@ namespace Quaretix.InShop.Tests
 
         private static string Result(ViewRunning page)
         {
-            return TestHost.Field<ActionResult>(page, "resultControl").ResultText;
+            return TestHost.Field<ActionResult>(page, "resultControl").Controls["lblResult"].Text;
         }
 
         [Fact]

@@ -29,7 +29,7 @@ namespace Quaretix.InShop.Tests
 
         private static string Result(ViewRunning page)
         {
-            return TestHost.Field<ActionResult>(page, "resultControl").ResultText;
+            return TestHost.Field<ActionResult>(page, "resultControl").Controls["lblResult"].Text;
         }
 
         /// <summary>A scheduled run of the given kind, started silently; returns its single result.</summary>

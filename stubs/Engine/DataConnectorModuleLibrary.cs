@@ -14,7 +14,7 @@ using Quaretix.InShop.Designer.Modules.Exchange;
 
 namespace Quaretix.InShop.Designer.Modules.DataConnectorModuleLibrary
 {
-    public enum WizardMode { Import, Export, ImportOrExport, ImportDocumentJob, ExportDocumentJob, ConvertDocumentJob }
+    public enum WizardMode { Import, Export, ImportOrExport, ConvertDocumentJob }
 
     public enum DCWarningSetupEnum { MainSetupMissing, ConvertRequired }
 
@@ -58,7 +58,6 @@ namespace Quaretix.InShop.Designer.Modules.DataConnectorModuleLibrary
         public string LogFolder { get; set; }
         public string ProtocolPath { get; set; }
         public bool SilentMode { get; set; }
-        public string ResultText { get { return _text.Text; } }
 
         public void UpdateGuiData(int result, Exception error, string phase)
         {

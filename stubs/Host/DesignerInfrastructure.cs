@@ -125,14 +125,11 @@ namespace Quaretix.InShop.Designer.Modules
         public InterModuleMethodInvoker InterModuleMethodInvoker { get; } = new InterModuleMethodInvoker();
     }
 
-    /// <summary>Host stand-in: calls a method of another loaded module; records the calls.</summary>
+    /// <summary>Host stand-in: calls a method of another loaded module; no other module is loaded here.</summary>
     public class InterModuleMethodInvoker
     {
-        public List<string> Calls { get; } = new List<string>();
-
         public object InvokeModuleMethod(Guid moduleId, bool async, string method, object[] args = null)
         {
-            Calls.Add(moduleId + ":" + method);
             return null;
         }
     }

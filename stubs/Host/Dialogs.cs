@@ -72,11 +72,8 @@ namespace Quaretix.InShop.Designer.Codebooks
     {
         public static ProtocolSender Instance { get; } = new ProtocolSender();
 
-        public Exception LastException { get; private set; }
-
         public void LogException(Exception ex, DesignerInfrastructure infrastructure)
         {
-            LastException = ex;
             File.AppendAllText(Path.Combine(infrastructure.DesignerPaths.LocalUser, "protocol.log"), DateTime.Now + " " + ex + Environment.NewLine);
         }
     }
