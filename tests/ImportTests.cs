@@ -142,7 +142,7 @@ namespace Quaretix.InShop.Tests
                 Assert.Equal(EnumFinishState.Completed, result.Result);
                 Assert.Contains(progress, line => line.StartsWith("Debug: "));
                 Assert.True(File.Exists(Path.Combine(host.Infrastructure.DesignerPaths.Temp, "3", "esconnectortemplate.xml")));
-                Assert.True(File.Exists(Path.Combine(host.Infrastructure.DesignerPaths.LocalUser, "3", "ExchangeProtocol.xml")) || Directory.Exists(Path.Combine(host.Infrastructure.DesignerPaths.LocalUser, "3")));
+                Assert.True(File.Exists(Path.Combine(host.Folder, "DataConnectors", "3", "Config", "UniversalXML.xml")));
             }
         }
 
