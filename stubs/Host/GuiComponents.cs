@@ -158,10 +158,16 @@ namespace Quaretix.InShop.Designer.GUI.Components
 
         public static ItemObject GetValue(TreeNode node) { return node.Tag as ItemObject; }
 
-        public void SetValue(TreeNode node, ItemObject value)
+        /// <summary>Puts the value on the node without raising ValueChanged.</summary>
+        public static void ShowValue(TreeNode node, ItemObject value)
         {
             node.Tag = value;
             node.Text = node.Name + " [" + value + "]";
+        }
+
+        public void SetValue(TreeNode node, ItemObject value)
+        {
+            ShowValue(node, value);
             if (ValueChanged != null)
                 ValueChanged(this, new ValueChangedEventArgs(node));
         }

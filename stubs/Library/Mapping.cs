@@ -123,9 +123,7 @@ namespace Quaretix.InShop.DataExchange.DataConnectors
             foreach (XElement element in parent.Elements("Element"))
             {
                 TreeNode node = nodes.Add((string)element.Attribute("Name"), string.Empty);
-                ItemObject rule = new ItemObject((string)element.Attribute("Import"));
-                node.Tag = rule;
-                node.Text = node.Name + " [" + rule + "]";
+                DropDownTreeView.ShowValue(node, new ItemObject((string)element.Attribute("Import")));
                 AddNodes(node.Nodes, element);
             }
         }
