@@ -29,7 +29,7 @@ namespace Quaretix.InShop.Tests
         {
             using (TestHost host = HostWithOldConnection())
             {
-                var manager = TestHost.Field<UniversalXMLConnectorManager>(host.Control, "_connectorManager");
+                var manager = host.Manager;
                 Assert.True(manager.Convertor.IsConvertRequire());
                 Assert.True(TestHost.Field<Control>(host.Control, "warningControl").Visible);
 
@@ -55,7 +55,7 @@ namespace Quaretix.InShop.Tests
         {
             using (TestHost host = HostWithOldConnection())
             {
-                var manager = TestHost.Field<UniversalXMLConnectorManager>(host.Control, "_connectorManager");
+                var manager = host.Manager;
                 DataConvertorForm wizard = OpenWizard(manager.Convertor);
                 ((RadioButton)wizard.CurrentPage.GetType().GetField("rdbNoConvert", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(wizard.CurrentPage)).Checked = true;
                 wizard.MoveNext();
@@ -74,7 +74,7 @@ namespace Quaretix.InShop.Tests
         {
             using (TestHost host = HostWithOldConnection())
             {
-                var manager = TestHost.Field<UniversalXMLConnectorManager>(host.Control, "_connectorManager");
+                var manager = host.Manager;
                 DataConvertorForm wizard = OpenWizard(manager.Convertor);
                 wizard.MoveNext();
                 TestHost.AnswerDialogs(dialog => dialog.Close());

@@ -13,7 +13,7 @@ namespace Quaretix.InShop.Tests
         /// <summary>As ModuleControl.ShowWizard does behind the licence check: the configuration is generated, then the wizard opens.</summary>
         private static ExchangeWizard OpenWizard(TestHost host, WizardMode mode)
         {
-            var manager = TestHost.Field<UniversalXMLConnectorManager>(host.Control, "_connectorManager");
+            var manager = host.Manager;
             Assert.True(manager.GenerateConfig().IsValid);
             var wizard = new ExchangeWizard(mode, manager);
             wizard.Show();
@@ -24,11 +24,6 @@ namespace Quaretix.InShop.Tests
         private static string ExportFolder(TestHost host)
         {
             return Path.Combine(host.Folder, "DataConnectors", "UniversalXML", "Export");
-        }
-
-        private static string Result(ViewRunning page)
-        {
-            return TestHost.Field<ActionResult>(page, "resultControl").Controls["lblResult"].Text;
         }
 
         [Fact]
@@ -44,8 +39,8 @@ namespace Quaretix.InShop.Tests
                 Assert.False(TestHost.Field<CheckBox>(settings, "cbExportAccounts").Enabled);
                 Assert.True(wizard.MoveNext());
                 var running = (ViewRunning)wizard.CurrentPage;
-                TestHost.PumpUntil(() => Result(running).Length > 0);
-                Assert.Contains("ES: Completed", Result(running));
+                TestHost.PumpUntil(() => TestHost.ResultText(running).Length > 0);
+                Assert.Contains("ES: Completed", TestHost.ResultText(running));
                 Assert.True(File.Exists(Path.Combine(ExportFolder(host), "CustomerExport.xml")));
                 Assert.True(File.Exists(Path.Combine(ExportFolder(host), "OrderExport.xml")));
                 Assert.True(wizard.MoveNext());
@@ -68,8 +63,8 @@ namespace Quaretix.InShop.Tests
                 TestHost.Field<CheckBox>(settings, "cbSynchronizeBeforeExport").Checked = true;
                 wizard.MoveNext();
                 var running = (ViewRunning)wizard.CurrentPage;
-                TestHost.PumpUntil(() => Result(running).Length > 0);
-                Assert.Contains("DOWNLOAD: ExceptionOccured", Result(running));
+                TestHost.PumpUntil(() => TestHost.ResultText(running).Length > 0);
+                Assert.Contains("DOWNLOAD: ExceptionOccured", TestHost.ResultText(running));
                 Assert.False(Directory.Exists(ExportFolder(host)));
 
                 Directory.CreateDirectory(host.Infrastructure.ShopServerFolder);
@@ -77,7 +72,7 @@ namespace Quaretix.InShop.Tests
                 wizard = OpenWizard(host, WizardMode.Export);
                 wizard.MoveNext();
                 running = (ViewRunning)wizard.CurrentPage;
-                TestHost.PumpUntil(() => Result(running).Contains("ES:"));
+                TestHost.PumpUntil(() => TestHost.ResultText(running).Contains("ES:"));
                 Assert.True(File.Exists(Path.Combine(ExportFolder(host), "CustomerExport.xml")));
                 Assert.True(File.Exists(Path.Combine(host.Infrastructure.DesignerPaths.LocalUser, "Download", "Orders.xml")));
             }

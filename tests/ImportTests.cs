@@ -14,29 +14,19 @@ namespace Quaretix.InShop.Tests
 {
     public class ImportTests
     {
-        private static UniversalXMLConnectorManager Manager(TestHost host)
-        {
-            return TestHost.Field<UniversalXMLConnectorManager>(host.Control, "_connectorManager");
-        }
-
         private static ExchangeWizard OpenImportWizard(TestHost host)
         {
-            var wizard = new ExchangeWizard(WizardMode.Import, Manager(host));
+            var wizard = new ExchangeWizard(WizardMode.Import, host.Manager);
             wizard.Show();
             Assert.IsType<SettingForImport>(wizard.CurrentPage);
             return wizard;
-        }
-
-        private static string Result(ViewRunning page)
-        {
-            return TestHost.Field<ActionResult>(page, "resultControl").Controls["lblResult"].Text;
         }
 
         /// <summary>A scheduled run of the given kind, started silently; returns its single result.</summary>
         private static List<ResultData> RunScheduled(TestHost host, List<string> progress = null)
         {
             var results = new List<ResultData>();
-            var page = new ViewRunning { ConnectorManager = Manager(host), InvokeInfo = new ExchangeInvokeInfo { InvokeType = EnumExchangeInvokeType.Queued }, Import = true };
+            var page = new ViewRunning { ConnectorManager = host.Manager, InvokeInfo = new ExchangeInvokeInfo { InvokeType = EnumExchangeInvokeType.Queued }, Import = true };
             page.ExchangeCompleted += results.Add;
             if (progress != null)
                 page.OnProgressChanged += (s, e) => progress.Add((string)e.UserState);
@@ -60,12 +50,12 @@ namespace Quaretix.InShop.Tests
                 Assert.True(wizard.MoveNext());
                 var running = Assert.IsType<ViewRunning>(wizard.CurrentPage);
                 TestHost.PumpUntil(() => wizard.DataWereChanged);
-                Assert.Contains("Completed", Result(running));
+                Assert.Contains("Completed", TestHost.ResultText(running));
                 Assert.True(wizard.MoveNext());
                 Assert.False(wizard.Visible);
 
-                Assert.True(Manager(host).Settings.ImportAccounts);
-                string logFolder = Directory.GetDirectories(Manager(host).Setuper.LogFolder).Single();
+                Assert.True(host.Manager.Settings.ImportAccounts);
+                string logFolder = Directory.GetDirectories(host.Manager.Setuper.LogFolder).Single();
                 Assert.Contains("Customer: 1 records", File.ReadAllText(Path.Combine(logFolder, "log.txt")));
                 Assert.True(File.Exists(Path.Combine(logFolder, "XML", "esconnectortemplate.xml")));
                 host.Control.RefreshHistory();
@@ -88,8 +78,8 @@ namespace Quaretix.InShop.Tests
                 settings.cbAfterImportSendToServer.Checked = true;
                 wizard.MoveNext();
                 var running = (ViewRunning)wizard.CurrentPage;
-                TestHost.PumpUntil(() => Result(running).Contains("UPLOAD"));
-                Assert.Contains("Completed", Result(running));
+                TestHost.PumpUntil(() => TestHost.ResultText(running).Contains("UPLOAD"));
+                Assert.Contains("Completed", TestHost.ResultText(running));
                 Assert.True(File.Exists(Path.Combine(host.Infrastructure.ShopServerFolder, "Order.xml")));
             }
         }
@@ -119,9 +109,9 @@ namespace Quaretix.InShop.Tests
         {
             using (var host = new TestHost())
             {
-                Manager(host).Settings.ImportAccounts = true;
-                Manager(host).GenerateConfig();
-                string path = Manager(host).Setuper.ConfigurationPath;
+                host.Manager.Settings.ImportAccounts = true;
+                host.Manager.GenerateConfig();
+                string path = host.Manager.Setuper.ConfigurationPath;
                 File.WriteAllText(path, File.ReadAllText(path).Replace("{ProgramFolder}/ExternalSystem/Import", Path.Combine(host.Folder, "missing")));
                 ResultData result = RunScheduled(host).Single();
                 Assert.Equal(EnumFinishState.ExceptionOccured, result.Result);
@@ -135,8 +125,8 @@ namespace Quaretix.InShop.Tests
             using (var host = new TestHost())
             {
                 host.Infrastructure.WarehouseIndex = 3;
-                Manager(host).Settings.ImportOrders = true;
-                Manager(host).GenerateConfig();
+                host.Manager.Settings.ImportOrders = true;
+                host.Manager.GenerateConfig();
                 var progress = new List<string>();
                 ResultData result = RunScheduled(host, progress).Single();
                 Assert.Equal(EnumFinishState.Completed, result.Result);
@@ -151,8 +141,8 @@ namespace Quaretix.InShop.Tests
         {
             using (var host = new TestHost())
             {
-                var settings = Manager(host).Settings;
-                Manager(host).GenerateConfig();
+                var settings = host.Manager.Settings;
+                host.Manager.GenerateConfig();
                 string template = Path.Combine(host.Infrastructure.DesignerPaths.Temp, "0", "esconnectortemplate.xml");
                 Func<string, string> mode = name => (string)XElement.Load(template).Elements("Entity").Single(e => (string)e.Attribute("Name") == name).Attribute("Mode");
 

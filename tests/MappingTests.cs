@@ -39,7 +39,7 @@ namespace Quaretix.InShop.Tests
                 ((ToolStripMenuItem)grid.ContextMenuStrip.Items[2]).DropDownItems[0].PerformClick();
                 Assert.True(TestHost.Field<ToolStripButton>(host.Control, "btnSaveChanges").Enabled);
                 TestHost.Field<ToolStripButton>(host.Control, "btnSaveChanges").PerformClick();
-                var manager = TestHost.Field<UniversalXMLConnectorManager>(host.Control, "_connectorManager");
+                var manager = host.Manager;
                 Assert.Equal(new[] { "WHOLESALE|VO;MOC" }, manager.Settings.PriceListMapping);
 
                 host.Start();

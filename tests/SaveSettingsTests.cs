@@ -24,8 +24,6 @@ namespace Quaretix.InShop.Tests
 
         private static T Of<T>(object owner, string name) { return TestHost.Field<T>(owner, name); }
 
-        private static UniversalXMLConnectorManager Manager(TestHost host) { return Of<UniversalXMLConnectorManager>(host.Control, "_connectorManager"); }
-
         private static void Save(TestHost host)
         {
             ToolStripButton save = Of<ToolStripButton>(host.Control, "btnSaveChanges");
@@ -70,7 +68,7 @@ namespace Quaretix.InShop.Tests
                 Assert.Equal(2, ((ItemObject)Of<ComboBox>(host.Control, "cmbImportWithSelectedLanguague").SelectedItem).Item);
                 Assert.Equal("Kitchen", Of<AVLabeledEdit>(host.Control, "avleNewLevelParentLevel").Text);
                 Assert.True(Of<CheckBox>(host.Control, "chbOrderStateAccepted").Checked);
-                Assert.Equal("Accepted;", Manager(host).Settings.OrderStateExportDisable);
+                Assert.Equal("Accepted;", host.Manager.Settings.OrderStateExportDisable);
                 Assert.Equal(styles, Of<TextBox>(host.Control, "txtStylesheetTemplatesLocation").Text);
                 Assert.False(Of<CheckBox>(host.Control, "cbLogService").Checked);
                 Assert.Equal("Never", DropDownTreeView.GetValue(Of<DropDownTreeView>(host.Control, "stwCatalogue").Nodes[0]).Item);
@@ -82,7 +80,7 @@ namespace Quaretix.InShop.Tests
         {
             using (var host = new TestHost())
             {
-                var settings = Manager(host).Settings;
+                var settings = host.Manager.Settings;
                 TestHost.Invoke(host.Control, "btnUnselectLevel_Click", null, EventArgs.Empty);
                 Save(host);
                 Assert.Equal("MAINCATEGORIZATION_LEVEL", settings.Level);
@@ -112,7 +110,7 @@ namespace Quaretix.InShop.Tests
                 Of<CheckBox>(host.Control, "chbOrderStateIssued").Checked = false;
                 Of<CheckBox>(host.Control, "chbOrderStateExecuted").Checked = true;
                 Save(host);
-                Assert.Equal("Shipped;Executed;", Manager(host).Settings.OrderStateExportDisable);
+                Assert.Equal("Shipped;Executed;", host.Manager.Settings.OrderStateExportDisable);
             }
         }
 
@@ -135,7 +133,7 @@ namespace Quaretix.InShop.Tests
                 Of<ComboBox>(first, "cmbConfigFile").SelectedItem = "UniversalXML-Http";
                 Assert.NotSame(first, host.Control);
                 Assert.True(first.IsDisposed);
-                Assert.False(Manager(host).UniversalXMLSettings.ShowConfirmChangeES);
+                Assert.False(host.Manager.UniversalXMLSettings.ShowConfirmChangeES);
 
                 host.Start();
                 Assert.Equal("UniversalXML-Http", Of<ComboBox>(host.Control, "cmbConfigFile").SelectedItem);
@@ -153,7 +151,7 @@ namespace Quaretix.InShop.Tests
                 var configuration = host.Control.GetConfiguration(true);
                 var order = configuration.Channels.Import.GetExchangeEntity("Order").Exchange.Parameters[0].UniversalBindings[0];
                 Assert.Equal("Import/Orders2.xml", order.Method);
-                Assert.Equal(Manager(host).Setuper.ConfigurationPath, configuration.Path);
+                Assert.Equal(host.Manager.Setuper.ConfigurationPath, configuration.Path);
                 Assert.Equal("Import/Products.xml", host.Control.GetGUIConfiguration().Channels.Import.GetExchangeEntity("Products").Exchange.Parameters[0].UniversalBindings[0].Method);
 
                 Of<AVLabeledEdit>(ObjectBindingForm(host, "Customer"), "avleAddress").Text = string.Empty;

@@ -30,6 +30,13 @@ namespace Quaretix.InShop.Tests
         public UniversalXMLModule Module { get; private set; }
         public Form Window { get; private set; }
         public ModuleControl Control { get { return InstanceInfo.Instance; } }
+        public Quaretix.InShop.DataExchange.DataConnectors.UniversalXML.UniversalXMLConnectorManager Manager { get { return Field<Quaretix.InShop.DataExchange.DataConnectors.UniversalXML.UniversalXMLConnectorManager>(Control, "_connectorManager"); } }
+
+        /// <summary>What the running page's result view shows.</summary>
+        public static string ResultText(ViewRunning page)
+        {
+            return Field<Control>(page, "resultControl").Controls["lblResult"].Text;
+        }
 
         /// <summary>Starts the module (again) on the same host, as after a restart.</summary>
         public void Start()
