@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Quaretix.InShop.DataConnectors;
 using Quaretix.InShop.DataExchange.DataConnectors.UniversalXML;
 using Quaretix.InShop.Designer.Modules.DataConnectorModuleLibrary;
 using Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule;
@@ -37,6 +38,7 @@ namespace Quaretix.InShop.Tests
                 TestHost.Field<CheckBox>(settings, "cbExportOrders").Checked = true;
                 Assert.True(TestHost.Field<CheckBox>(settings, "cbExportAccounts").Checked);
                 Assert.False(TestHost.Field<CheckBox>(settings, "cbExportAccounts").Enabled);
+                DateTime started = DateTime.Now;
                 Assert.True(wizard.MoveNext());
                 var running = (ViewRunning)wizard.CurrentPage;
                 TestHost.PumpUntil(() => TestHost.ResultText(running).Length > 0);
@@ -46,7 +48,9 @@ namespace Quaretix.InShop.Tests
                 Assert.True(wizard.MoveNext());
 
                 settings = (SettingForExport)OpenWizard(host, WizardMode.ImportOrExport).CurrentPage;
-                Assert.Contains(DateTime.Today.ToShortDateString(), TestHost.Field<Label>(settings, "lblLastChangeDateCustomer").Text);
+                DateTime recorded = DBLastTransfer.getLastExportTransfer_OldVersion(host.Infrastructure.BusinessCore.DBEngineMod, "CUSTOMER");
+                Assert.True(recorded >= started);
+                Assert.EndsWith(" " + recorded, TestHost.Field<Label>(settings, "lblLastChangeDateCustomer").Text);
                 Assert.True(TestHost.Field<CheckBox>(settings, "cbExportOrders").Checked);
             }
         }

@@ -85,11 +85,12 @@ namespace Quaretix.InShop.Tests
         }
 
         [Fact]
-        public void ValidateRejectsNothingChosenAndMissingImportFiles()
+        public void ImportFromFilesRejectsMissingFilesAndReadsTheChosenOne()
         {
             using (var host = new TestHost())
             {
-                var settings = (SettingForImport)OpenImportWizard(host).CurrentPage;
+                ExchangeWizard wizard = OpenImportWizard(host);
+                var settings = (SettingForImport)wizard.CurrentPage;
                 Assert.Equal("NothingToImport", settings.Validate().ToString());
 
                 settings.cbImportAccounts.Checked = true;
@@ -99,8 +100,13 @@ namespace Quaretix.InShop.Tests
                 fromFiles.Checked = true;
                 TestHost.Field<TextBox>(settings, "txbCustomerPath").Text = Path.Combine(host.Folder, "missing.xml");
                 Assert.Equal("NoPathToDatFile", settings.Validate().ToString());
-                TestHost.Field<TextBox>(settings, "txbCustomerPath").Text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExternalSystem", "Import", "Customer.xml");
-                Assert.True(settings.Validate().Result);
+                string customers = Path.Combine(host.Folder, "customers.xml");
+                new XElement("Customers", new XElement("Customer", new XAttribute("Code", "A")), new XElement("Customer", new XAttribute("Code", "B"))).Save(customers);
+                TestHost.Field<TextBox>(settings, "txbCustomerPath").Text = customers;
+                Assert.True(wizard.MoveNext());
+                TestHost.PumpUntil(() => wizard.DataWereChanged);
+                string log = File.ReadAllText(Path.Combine(Directory.GetDirectories(host.Manager.Setuper.LogFolder).Single(), "log.txt"));
+                Assert.Contains("Customer: 2 records read from " + customers, log);
             }
         }
 

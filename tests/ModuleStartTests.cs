@@ -17,6 +17,8 @@ namespace Quaretix.InShop.Tests
                 var objectTabs = TestHost.Field<TabControl>(host.Control, "tcCommunication").TabPages.Cast<TabPage>().Select(t => t.Name);
                 Assert.Equal(new[] { "Customer", "CustomerExport", "Order", "OrderExport", "Products", "tpMaser" }, objectTabs.OrderBy(n => n));
                 Assert.Equal("UniversalXML", TestHost.Field<ComboBox>(host.Control, "cmbConfigFile").SelectedItem);
+                Assert.True(((Designer.Modules.UniversalXMLConnectorModule.MethodInvoker)host.Module.MethodInvoker).ActivateControl());
+                Assert.True(TestHost.Field<TabControl>(host.Control, "tcUniversalSettings").Focused);
             }
         }
 

@@ -1,9 +1,12 @@
 // Engine stand-in: the exchange engine (ExchangeClientControl, PreExchange and the connector's
-// run). Plain: an import reads the chosen entities' XML files from the import data folder, an
-// export writes one XML file per chosen entity into the export data folder; both write a log
-// into the run's log folder, record the last-transfer dates and complete asynchronously with a
-// ResultData. The shop's web server is the folder named in the host's config.xml: upload copies
-// the imported files into it, download copies from it, and a missing folder fails the step.
+// run, DataConnector / UniversalXMLConnector), with the library pieces it records into:
+// DBLastTransfer (last-transfer dates in the host's SQL config store) and LogManager (raises
+// LogFinish when a run's log is complete). Plain: an import reads the chosen entities' XML files
+// from the import data folder, or the files chosen for import from files, an export writes one
+// XML file per chosen entity into the export data folder; both write a log into the run's log
+// folder, record the last-transfer dates and complete asynchronously with a ResultData. The
+// shop's web server is the folder named in the host's config.xml: upload copies the imported
+// files into it, download copies from it, and a missing folder fails the step.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -66,14 +69,7 @@ namespace Quaretix.InShop.DataExchange.DataConnectors
     {
         public DataStoreInfo(string dbServerName, string dbName, string shopName)
         {
-            DBServerName = dbServerName;
-            DBName = dbName;
-            ShopName = shopName;
         }
-
-        public string DBServerName { get; private set; }
-        public string DBName { get; private set; }
-        public string ShopName { get; private set; }
     }
 
     /// <summary>The connector's records in the shop database.</summary>
@@ -82,11 +78,9 @@ namespace Quaretix.InShop.DataExchange.DataConnectors
         public DataConnectorRelationDatabase(DBEngine dbEngine, string connectorName)
         {
             DbEngine = dbEngine;
-            ConnectorName = connectorName;
         }
 
         public DBEngine DbEngine { get; private set; }
-        public string ConnectorName { get; private set; }
     }
 
     /// <summary>A connector run over a configuration.</summary>
@@ -135,8 +129,9 @@ namespace Quaretix.InShop.DataExchange.DataConnectors
                 Mode mode = chosen.First(c => c.Item1 == entity.Name).Item2;
                 if (import)
                 {
-                    int count = XElement.Load(file).Elements().Count();
-                    log(string.Format("{0}: {1} records read from {2} ({3})", entity.Name, count, file, mode));
+                    string dataFile = channel.GetExchangeEntity(entity.Name).DataFile;
+                    foreach (string read in string.IsNullOrEmpty(dataFile) ? new[] { file } : dataFile.Split('|'))
+                        log(string.Format("{0}: {1} records read from {2} ({3})", entity.Name, XElement.Load(read).Elements().Count(), read, mode));
                     DBLastTransfer.setLastTransfer(db, connector, entity.Name + "Temp", DateTime.Now);
                 }
                 else

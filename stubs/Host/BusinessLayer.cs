@@ -19,9 +19,7 @@ namespace Quaretix.InShop.BusinessLayer
             {
                 if (current == null)
                     return null;
-                var type = current.GetType();
-                var property = type.GetProperty(name);
-                current = property != null ? property.GetValue(current, null) : type.GetField(name).GetValue(current);
+                current = current.GetType().GetProperty(name).GetValue(current, null);
             }
             return current;
         }

@@ -148,6 +148,5 @@ namespace Quaretix.InShop.Designer.Modules.Menu
     /// <summary>Host stand-in: a node of the host's content tree.</summary>
     public class TreeItemInfo
     {
-        public string Key { get; set; }
     }
 }

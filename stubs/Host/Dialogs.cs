@@ -1,5 +1,6 @@
 // Host stand-in: the host's dialogs (message dialog, category selector, configuration-change
-// confirmation) and its protocol sender. Plain: small working dialogs.
+// confirmation), its protocol sender and the base of its code-book views. Plain: small working
+// dialogs.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Quaretix.InShop.Designer.GUI.Components
 {
-    public enum LabelPosition { Left, Top }
+    public enum LabelPosition { Left }
     public enum ImageAlign { TopLeft, Center }
     public enum ArrowsLayout { Horizontal, Vertical }
     public enum IconSize { Small, Large }
@@ -85,7 +85,6 @@ namespace Quaretix.InShop.Designer.GUI.Components
     {
         private readonly Label _label = new Label { AutoSize = true };
         private readonly TextBox _textBox = new TextBox();
-        private LabelPosition _labelPosition;
 
         public AVLabeledEdit()
         {
@@ -97,7 +96,7 @@ namespace Quaretix.InShop.Designer.GUI.Components
         public override string Text { get { return _textBox.Text; } set { _textBox.Text = value; } }
         public string LabelText { get { return _label.Text; } set { _label.Text = value; PerformLayout(); } }
         public Font LabelFont { get { return _label.Font; } set { _label.Font = value; } }
-        public LabelPosition LabelPosition { get { return _labelPosition; } set { _labelPosition = value; PerformLayout(); } }
+        public LabelPosition LabelPosition { get; set; }
         public int LabelSpacing { get; set; }
         public bool AcceptsReturn { get; set; }
         public bool AcceptsTab { get; set; }
@@ -110,24 +109,14 @@ namespace Quaretix.InShop.Designer.GUI.Components
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
-            if (_labelPosition == LabelPosition.Top)
-            {
-                _label.Location = new Point(0, 0);
-                _textBox.SetBounds(0, _label.Height + LabelSpacing, Width, _textBox.Height);
-            }
-            else
-            {
-                _label.Location = new Point(0, 3);
-                int left = _label.PreferredWidth + LabelSpacing;
-                _textBox.SetBounds(left, 0, Math.Max(20, Width - left), _textBox.Height);
-            }
+            _label.Location = new Point(0, 3);
+            int left = _label.PreferredWidth + LabelSpacing;
+            _textBox.SetBounds(left, 0, Math.Max(20, Width - left), _textBox.Height);
         }
     }
 
     public class ValueChangedEventArgs : EventArgs
     {
-        public ValueChangedEventArgs(TreeNode node) { Node = node; }
-        public TreeNode Node { get; private set; }
     }
 
     /// <summary>A tree whose every node holds one value picked from a drop-down list (the context menu).</summary>
@@ -169,7 +158,7 @@ namespace Quaretix.InShop.Designer.GUI.Components
         {
             ShowValue(node, value);
             if (ValueChanged != null)
-                ValueChanged(this, new ValueChangedEventArgs(node));
+                ValueChanged(this, new ValueChangedEventArgs());
         }
 
         public void SetToAll(ItemObject value)
@@ -193,8 +182,6 @@ namespace Quaretix.InShop.Designer.GUI.Components
 
     public class WarningButtonEventArgs : EventArgs
     {
-        public WarningButtonEventArgs(string buttonName) { ButtonName = buttonName; }
-        public string ButtonName { get; private set; }
     }
 
     /// <summary>A panel listing warnings, each with an action button.</summary>
@@ -232,7 +219,7 @@ namespace Quaretix.InShop.Designer.GUI.Components
             BackColor = BackgroundColorEnd;
             var label = new Label { Text = message, AutoSize = true, Location = new Point(8, TopMargin), ForeColor = TextColor };
             var button = new Button { Text = buttonText, Name = buttonName, AutoSize = true, Location = new Point(16 + label.PreferredWidth, TopMargin - 4) };
-            button.Click += delegate { if (OnActionButtonClick != null) OnActionButtonClick(this, new WarningButtonEventArgs(buttonName)); };
+            button.Click += delegate { if (OnActionButtonClick != null) OnActionButtonClick(this, new WarningButtonEventArgs()); };
             Controls.Add(label);
             Controls.Add(button);
             Height = Math.Max(Height, button.Bottom + 6);

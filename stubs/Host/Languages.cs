@@ -1,7 +1,6 @@
 // Host stand-in: the host's language manager and localisation attribute.
-// Plain: a text not in its table is returned as its key.
+// Plain: it holds no texts, so a text is its key.
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace Quaretix.InShop.Designer.Languages
@@ -15,42 +14,24 @@ namespace Quaretix.InShop.Designer.Languages
 
     public class LanguageManager
     {
-        /// <summary>Texts by "table.key" (or "control.key" for a control's own texts).</summary>
-        public Dictionary<string, string> Texts { get; } = new Dictionary<string, string>();
-
         public string GetString(string table, string key)
         {
-            string text;
-            return Texts.TryGetValue(table + "." + key, out text) ? text : key;
+            return key;
         }
 
         public string GetString(string key)
         {
-            string text;
-            return Texts.TryGetValue(key, out text) ? text : key;
+            return key;
         }
 
         public string GetString(Control control, string key)
         {
-            return GetString(ControlName(control), key);
+            return key;
         }
 
-        /// <summary>Sets the text of each named child that has a text in the table.</summary>
+        /// <summary>Sets the texts of a control's children; with no table, each keeps its designer text.</summary>
         public void LocalizeControl(Control control)
         {
-            string name = ControlName(control);
-            foreach (Control child in control.Controls)
-            {
-                string text;
-                if (Texts.TryGetValue(name + "." + child.Name, out text))
-                    child.Text = text;
-            }
-        }
-
-        private static string ControlName(Control control)
-        {
-            var attr = (LocalisationAttribute)Attribute.GetCustomAttribute(control.GetType(), typeof(LocalisationAttribute));
-            return attr != null ? attr.ControlName : control.GetType().Name;
         }
     }
 }

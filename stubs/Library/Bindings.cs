@@ -1,6 +1,6 @@
 // Library replacement for the connector library's bindings: UniversalBinding (with its merge
-// by Clone), Parameter, QueryParameter, ExchangeEntity, and UniversalXMLSetuper's
-// BindingsToString / GetBindingsFromString round trip.
+// by Clone), Parameter, QueryParameter, Exchange and ExchangeEntity. Their string round trip,
+// UniversalXMLSetuper.BindingsToString / GetBindingsFromString, is in ConnectorManager.cs.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -133,6 +133,8 @@ namespace Quaretix.InShop.DataConnectors.DataExchangeLayer
     public class ExchangeEntity
     {
         public string Name { get; set; }
+        /// <summary>The file(s) an import reads instead of the data folder's, joined by '|'; null for the data folder.</summary>
+        public string DataFile { get; set; }
         public Exchange Exchange { get; set; }
     }
 }

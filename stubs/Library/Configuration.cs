@@ -1,7 +1,8 @@
 // Library replacement for the connector library's configuration model: ConfigurationManager.Load
 // reads a configuration XML file (channels, bindings, exchange entities, locations, log service,
 // preference section). "{DocumentRoot}" and "{ProgramFolder}" in the file stand for the
-// configuration's data folder and the program's folder.
+// configuration's data folder and the program's folder. ValidResult lists what GenerateConfig
+// finds invalid.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -52,7 +53,6 @@ namespace Quaretix.InShop.DataConnectors.Configurations
 
     public class LogService
     {
-        public bool Enabled { get; set; }
         public string Folder { get; set; }
         public string CurrentFolder { get; set; }
     }
@@ -60,12 +60,8 @@ namespace Quaretix.InShop.DataConnectors.Configurations
     /// <summary>Changes made to a loaded configuration before a run; the module adds none.</summary>
     public class ConfigurationItemModify
     {
-        private readonly List<Action<Configuration>> _modifications = new List<Action<Configuration>>();
-
         public void ApplyModifycations(Configuration configuration)
         {
-            foreach (Action<Configuration> modification in _modifications)
-                modification(configuration);
         }
     }
 
@@ -83,7 +79,7 @@ namespace Quaretix.InShop.DataConnectors.Configurations
             {
                 Path = path,
                 Channels = new Channels { Import = ReadChannel(root.Element("Channels").Element("Import")), Export = ReadChannel(root.Element("Channels").Element("Export")) },
-                LogService = new LogService { Enabled = (bool?)log.Attribute("Enabled") ?? true, Folder = (string)log.Attribute("Folder"), CurrentFolder = (string)log.Attribute("CurrentFolder") },
+                LogService = new LogService { Folder = (string)log.Attribute("Folder"), CurrentFolder = (string)log.Attribute("CurrentFolder") },
                 PreferenceSection = root.Element("Preferences").Elements("Preference").ToDictionary(p => (string)p.Attribute("Name"), p => (string)p.Attribute("Value")),
             };
         }
@@ -103,6 +99,7 @@ namespace Quaretix.InShop.DataConnectors.Configurations
                 Entites = channel.Element("ExchangeEntities").Elements("ExchangeEntity").Select(e => new ExchangeEntity
                 {
                     Name = (string)e.Attribute("Name"),
+                    DataFile = (string)e.Attribute("DataFile"),
                     Exchange = new Exchange { Parameters = e.Elements("QueryParameter").Select(QueryParameter.FromXml).ToList() },
                 }).ToList(),
             };

@@ -180,6 +180,12 @@ namespace Quaretix.InShop.DataExchange.DataConnectors.UniversalXML
             }
         }
 
+        /// <summary>The file chosen for an imported entity, or null; the products' four files are joined by '|'.</summary>
+        public string DataFileOf(string entity)
+        {
+            return entity == "Customer" ? DatFileImportCustomer : entity == "Order" ? DatFileImportOrder : entity == "Products" ? DatFileImportProduct : null;
+        }
+
         public List<string> MappingOf(string tab)
         {
             switch (tab)
@@ -251,7 +257,8 @@ namespace Quaretix.InShop.DataExchange.DataConnectors.UniversalXML
 
         /// <summary>
         /// Writes the working configuration: the template with the saved bindings, mappings and
-        /// preferences. A required binding left without an address makes it invalid.
+        /// preferences, and while import from files is on, the chosen files. A required binding left
+        /// without an address makes it invalid.
         /// </summary>
         public ValidResult GenerateConfig()
         {
@@ -272,6 +279,9 @@ namespace Quaretix.InShop.DataExchange.DataConnectors.UniversalXML
                         Replace(binding, EffectiveBinding(configuration, (string)binding.Attribute("Name"), UniversalBinding.FromXml(binding), Settings.BindingsOf(owner), (string)parameter.Attribute("Value")), entityName + "/" + (string)parameter.Attribute("Value"), result);
                 }
             }
+            if (Settings.ImportDataFromFiles)
+                foreach (XElement entity in channels.Element("Import").Element("ExchangeEntities").Elements("ExchangeEntity"))
+                    entity.SetAttributeValue("DataFile", Settings.DataFileOf((string)entity.Attribute("Name")));
             root.Add(new XElement("Mappings", Enum.GetNames(typeof(eTabMappingType)).SelectMany(tab =>
                 Settings.MappingOf(tab).Select(m => new XElement("Mapping", new XAttribute("Codebook", tab), new XAttribute("Value", m))))));
             XElement preferences = root.Element("Preferences");
