@@ -118,7 +118,7 @@ namespace Quaretix.InShop.DataExchange.DataConnectors
             {
                 UniversalBindings = channel.UniversalBindings,
                 Locations = channel.Locations,
-                Entites = chosen.Where(c => c.Item2 != Mode.NothingSelected).Select(c => new ExchangeEntity { Name = c.Item1 }).ToList(),
+                Entites = chosen.Where(c => c.Item2 != Mode.NothingSelected).Select(c => channel.GetExchangeEntity(c.Item1)).ToList(),
             };
             if (import && !Directory.Exists(dataFolder))
                 throw new DirectoryNotFoundException("The import data folder " + dataFolder + " does not exist.");
@@ -129,8 +129,7 @@ namespace Quaretix.InShop.DataExchange.DataConnectors
                 Mode mode = chosen.First(c => c.Item1 == entity.Name).Item2;
                 if (import)
                 {
-                    string dataFile = channel.GetExchangeEntity(entity.Name).DataFile;
-                    foreach (string read in string.IsNullOrEmpty(dataFile) ? new[] { file } : dataFile.Split('|'))
+                    foreach (string read in string.IsNullOrEmpty(entity.DataFile) ? new[] { file } : entity.DataFile.Split('|'))
                         log(string.Format("{0}: {1} records read from {2} ({3})", entity.Name, XElement.Load(read).Elements().Count(), read, mode));
                     DBLastTransfer.setLastTransfer(db, connector, entity.Name + "Temp", DateTime.Now);
                 }
