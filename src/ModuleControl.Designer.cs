@@ -240,6 +240,8 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
 			}
 
 			_connectorManager.Settings.UseTreeAsDepartment = chbUseTreeAsDepartment.Checked;
+			_connectorManager.Settings.UseNotNegativeCount = chbUseNotNegativeCount.Checked;
+			_connectorManager.Settings.ProductParameterAsSelectable = chbProductParameterAsSelectable.Checked;
 			_connectorManager.Settings.OrderStateExportDisable = this.OrderStateExportDisableToString();
 
 			_connectorManager.Settings.LogServiceEnable = cbLogService.Checked;
@@ -282,6 +284,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
 						finally
 						{
 							_connectorManager.Convertor.CloseKeyDataEncrypted();
+							dataConvertorForm.Dispose();
 						}
 						RefreshFormMenu();
 					}
@@ -290,6 +293,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
 						ExchangeWizard oDialog = new ExchangeWizard(wizardMode, _connectorManager);
 						oDialog.ShowDialog(this.ParentForm);
 						dataWereChanged = oDialog.DataWereChanged;
+						oDialog.Dispose();
                         if(dataWereChanged) InstanceInfo.Infrastructure.FormPlacementManager.saveProperty(null, string.Empty, "LastUsedES", "UniversalXML");
 					}
 
@@ -480,6 +484,8 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
 						txtStylesheetTemplatesLocation.Text = _connectorManager.Settings.StylesheetLocation;
 				}
 				chbUseTreeAsDepartment.Checked = _connectorManager.Settings.UseTreeAsDepartment;
+				chbUseNotNegativeCount.Checked = _connectorManager.Settings.UseNotNegativeCount;
+				chbProductParameterAsSelectable.Checked = _connectorManager.Settings.ProductParameterAsSelectable;
 				cbLogService.Checked = _connectorManager.Settings.LogServiceEnable;
 
 				if (!string.IsNullOrEmpty(this._connectorManager.Settings.Level))
@@ -617,11 +623,13 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
 
 		private void btnStylesheetBrowse_Click(object sender, EventArgs e)
 		{
-			FolderBrowserDialog fbd = new FolderBrowserDialog();
-			fbd.SelectedPath = this.txtStylesheetTemplatesLocation.Text;
-			fbd.RootFolder = Environment.SpecialFolder.Desktop;
-			if (fbd.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
-				this.txtStylesheetTemplatesLocation.Text = fbd.SelectedPath;
+			using (FolderBrowserDialog fbd = new FolderBrowserDialog())
+			{
+				fbd.SelectedPath = this.txtStylesheetTemplatesLocation.Text;
+				fbd.RootFolder = Environment.SpecialFolder.Desktop;
+				if (fbd.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+					this.txtStylesheetTemplatesLocation.Text = fbd.SelectedPath;
+			}
 		}
 
 		private void txtStylesheetTemplatesLocation_TextChanged(object sender, EventArgs e)

@@ -576,13 +576,15 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
         /// </summary>
         private string FindXmlFile(string title)
         {
-            var openFileDialog1 = new OpenFileDialog();
-            openFileDialog1.Filter = "XML Files|*.xml";
-            openFileDialog1.Title = "XML File " + title;
-
-            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            using (var openFileDialog1 = new OpenFileDialog())
             {
-               return openFileDialog1.FileName;
+                openFileDialog1.Filter = "XML Files|*.xml";
+                openFileDialog1.Title = "XML File " + title;
+
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                   return openFileDialog1.FileName;
+                }
             }
 
             return string.Empty;

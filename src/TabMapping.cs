@@ -37,7 +37,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
         {
             // Only the external column is editable; the shop values are fixed.
             dgvMapping.Columns[0].ReadOnly = true;
-            dgvMapping.Columns[0].InheritedStyle.BackColor = System.Drawing.Color.LightGray;
+            dgvMapping.Columns[0].DefaultCellStyle.BackColor = System.Drawing.Color.LightGray;
 
             switch (UniversalXMLTabMapping.StringToTabMappingType(tabNameID)) {
                 case eTabMappingType.PriceListes: _tpParent.Text = InstanceInfo.Infrastructure.LanguageManager.GetString(this, "PriceList"); break;

@@ -38,7 +38,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
             InstanceInfo.Infrastructure.LanguageManager.LocalizeControl(this);
             //binding
             if (!String.IsNullOrEmpty(GUIBindingName))
-                gbBind.Text = " \"" + GUIBindingName + "\"";
+                gbBind.Text += " \"" + GUIBindingName + "\"";
             avleName.Text = confBinding.Name;
             avleName.Enabled = false;
             //atribute
@@ -64,7 +64,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
                 dgvParameters.Rows.Add(new object[] { param.Identifier, String.Empty });
             }
             dgvParameters.Columns["identifier"].ReadOnly = true;
-            dgvParameters.Columns["identifier"].InheritedStyle.BackColor = Color.LightGray;
+            dgvParameters.Columns["identifier"].DefaultCellStyle.BackColor = Color.LightGray;
             // Identifiers that exist only in the parent binding are shown grey and read-only.
             // SaveToData and InicializeDataByGUI skip rows whose value cell is read-only, so these
             // rows are shown but never saved.

@@ -62,13 +62,14 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
     }
 
     /// <summary>
-    /// Disposes only the client control this page created. The cached references are dropped so the
-    /// page no longer holds on to them.
+    /// Disposes only the client control this page created. The cached references are dropped, and
+    /// the static LogFinish event let go, so nothing holds on to the page any longer.
     /// </summary>
     protected override void Dispose(bool disposing)
     {
       if (disposing)
       {
+        LogManager.LogFinish -= new LogManager.LogManagerEventHandler(this.LogManager_LogFinish);
         if (this.components != null)
         {
           this.components.Dispose();
@@ -470,7 +471,8 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
     {
       this._runningPhase = "Preparing ESExchange";
       this.Debug("LoadESExchange: start");
-      // Subscribed on every call. The handler removes itself after the first LogFinish.
+      // Subscribed on every call. The handler removes itself after the first LogFinish, and Dispose
+      // removes it when no log finished.
       LogManager.LogFinish += new LogManager.LogManagerEventHandler(this.LogManager_LogFinish);
       DataConnector connector = (DataConnector) this._connector;
       connector.ImportCustomer = this.importAccounts;
@@ -534,7 +536,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
       if (this.import)
       {
         this.Debug("Generate import schema: " + this.esConnectorTemplatePath);
-        this.ConnectorManager.GenerateInShopImportSchema(this.esConnectorTemplatePath, this.importAccounts, this.importOrders, this.importProducts, Mode.NothingSelected);
+        this.ConnectorManager.GenerateInShopImportSchema(this.esConnectorTemplatePath, this.importAccounts, this.importOrders, this.importProducts, this.importStore);
         this.clientControl.ImportXmlSchema = this.esConnectorTemplatePath;
         connector.Configuration.Channels.Import.Locations.ESConnectorTemplatePath = this.esConnectorTemplatePath;
       }
@@ -715,8 +717,8 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
       {
         this.Debug("clientControl_OnCompletedESAction: calling UpdateDataToServer()");
         // UpdateDataToServer rethrows after clearing exchangeActive. The failure is folded into
-        // args, with the phase reached, so ExchangeCompleted still fires once and the wizard is
-        // not left waiting.
+        // args, with the phase reached, and shown in the result view, so ExchangeCompleted still
+        // fires once and the wizard is not left waiting.
         try
         {
           this.UpdateDataToServer();
@@ -728,6 +730,12 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
           args.Error = ex;
           this.esResultData = args;
           this.exchangeActive = false;
+          this.resultControl.UpdateGuiData((int) args.Result, args.Error, "UPLOAD");
+          this.pControlHolder.Controls.Clear();
+          this.pControlHolder.Controls.Add((Control) this.resultControl);
+          this.resultControl.Dock = DockStyle.Fill;
+          if (this.Wizard != null)
+            this.Wizard.EnableMoveToNextStep();
           if (this.ExchangeCompleted != null)
             this.ExchangeCompleted(args);
         }

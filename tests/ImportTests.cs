@@ -81,6 +81,15 @@ namespace Quaretix.InShop.Tests
                 TestHost.PumpUntil(() => TestHost.ResultText(running).Contains("UPLOAD"));
                 Assert.Contains("Completed", TestHost.ResultText(running));
                 Assert.True(File.Exists(Path.Combine(host.Infrastructure.ShopServerFolder, "Order.xml")));
+
+                // The upload cannot start once the import is done: the failure shows and Next is free.
+                wizard = OpenImportWizard(host);
+                wizard.MoveNext();
+                running = (ViewRunning)wizard.CurrentPage;
+                File.Delete(Path.Combine(host.Infrastructure.DesignerPaths.Config, "Config", "config.xml"));
+                TestHost.PumpUntil(() => wizard.DataWereChanged);
+                Assert.Contains("UPLOAD: ExceptionOccured", TestHost.ResultText(running));
+                Assert.True(TestHost.Field<Button>(wizard, "btnNext").Enabled);
             }
         }
 
@@ -158,6 +167,7 @@ namespace Quaretix.InShop.Tests
                 settings.ImportAccountsChanges = true;
                 RunScheduled(host);
                 Assert.Equal("Changed", mode("Customer"));
+                Assert.Equal("Changed", mode("Store"));
                 Assert.DoesNotContain(XElement.Load(template).Elements("Entity"), e => (string)e.Attribute("Name") == "Products");
 
                 settings.ImportStore = false;

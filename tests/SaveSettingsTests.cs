@@ -51,6 +51,8 @@ namespace Quaretix.InShop.Tests
                 });
                 TestHost.Invoke(host.Control, "btnSelectLevel_Click", null, EventArgs.Empty);
                 Of<CheckBox>(host.Control, "chbOrderStateAccepted").Checked = true;
+                Of<CheckBox>(host.Control, "chbUseNotNegativeCount").Checked = true;
+                Of<CheckBox>(host.Control, "chbProductParameterAsSelectable").Checked = true;
                 Of<TextBox>(host.Control, "txtStylesheetTemplatesLocation").Text = styles;
                 TestHost.AnswerDialogs(dialog => dialog.DialogResult = DialogResult.Yes);
                 Of<CheckBox>(host.Control, "cbLogService").Checked = false;
@@ -69,6 +71,8 @@ namespace Quaretix.InShop.Tests
                 Assert.Equal("Kitchen", Of<AVLabeledEdit>(host.Control, "avleNewLevelParentLevel").Text);
                 Assert.True(Of<CheckBox>(host.Control, "chbOrderStateAccepted").Checked);
                 Assert.Equal("Accepted;", host.Manager.Settings.OrderStateExportDisable);
+                Assert.True(Of<CheckBox>(host.Control, "chbUseNotNegativeCount").Checked);
+                Assert.True(Of<CheckBox>(host.Control, "chbProductParameterAsSelectable").Checked);
                 Assert.Equal(styles, Of<TextBox>(host.Control, "txtStylesheetTemplatesLocation").Text);
                 Assert.False(Of<CheckBox>(host.Control, "cbLogService").Checked);
                 Assert.Equal("Never", DropDownTreeView.GetValue(Of<DropDownTreeView>(host.Control, "stwCatalogue").Nodes[0]).Item);

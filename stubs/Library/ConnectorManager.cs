@@ -125,6 +125,8 @@ namespace Quaretix.InShop.DataExchange.DataConnectors.UniversalXML
         public string Level { get; set; }
         public int LevelType { get; set; }
         public bool UseTreeAsDepartment { get; set; }
+        public bool UseNotNegativeCount { get; set; }
+        public bool ProductParameterAsSelectable { get; set; }
         public string OrderStateExportDisable { get; set; }
         public bool LogServiceEnable { get; set; } = true;
         public string StylesheetLocation { get; set; }
