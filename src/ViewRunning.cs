@@ -173,7 +173,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
     {
       get
       {
-        return this.Infrastructure.LanguageManager.GetString((Control) this, this.import ? "Import" : "Export");
+        return this.Infrastructure.LanguageManager.GetString(this, this.import ? "Import" : "Export");
       }
     }
 
@@ -311,7 +311,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
         // The client control is put in the panel only after RunActionAsync returns without
         // throwing. On failure the flag is cleared and the exception goes up to StartExchange.
         this.pControlHolder.Controls.Clear();
-        this.pControlHolder.Controls.Add((Control) this.clientControl);
+        this.pControlHolder.Controls.Add(this.clientControl);
       }
       catch
       {
@@ -337,10 +337,10 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
     /// </summary>
     private string getWarehouseSubdir()
     {
-      string str = (string) null;
+      string warehouseSubdir = null;
       if (this.IsScheduled)
-        str = this.Infrastructure.WarehouseIndex.ToString();
-      return str;
+        warehouseSubdir = this.Infrastructure.WarehouseIndex.ToString();
+      return warehouseSubdir;
     }
 
     /// <summary>
@@ -348,15 +348,15 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
     /// </summary>
     private string getProtocolPath()
     {
-      string str = (string) null;
+      string warehouseSubdir = null;
       if (this.IsScheduled)
-        str = this.Infrastructure.WarehouseIndex.ToString();
-      string path1 = this.Infrastructure.DesignerPaths.LocalUser;
+        warehouseSubdir = this.Infrastructure.WarehouseIndex.ToString();
+      string folder = this.Infrastructure.DesignerPaths.LocalUser;
       if (this.IsScheduled)
-        path1 = Path.Combine(path1, str);
-      if (!Directory.Exists(path1))
-        Directory.CreateDirectory(path1);
-      return Path.Combine(path1, "ExchangeProtocol.xml");
+        folder = Path.Combine(folder, warehouseSubdir);
+      if (!Directory.Exists(folder))
+        Directory.CreateDirectory(folder);
+      return Path.Combine(folder, "ExchangeProtocol.xml");
     }
 
     private void UpdateDataToServer()
@@ -437,22 +437,22 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
     /// </summary>
     private bool getResizeBigProductThumbsSetting(out Size maxSize)
     {
-      int num1 = 2;
-      int num2 = 800;
-      int num3 = 800;
+      int resizeMode = 2;
+      int maxWidth = 800;
+      int maxHeight = 800;
       string configSection = "Modules.GUI.Codebooks.ProductsCodebook";
-      string configName1 = string.Format("ThumbResizeMode.{0}.{1}", (object) Environment.MachineName, (object) Environment.UserName);
-      if (InstanceInfo.Infrastructure.SQLConfig.ValueExists(configSection, configName1))
-        num1 = InstanceInfo.Infrastructure.SQLConfig.ReadInteger(configSection, configName1);
-      string configName2 = string.Format("MaxThumbWidth.{0}.{1}", (object) Environment.MachineName, (object) Environment.UserName);
-      if (InstanceInfo.Infrastructure.SQLConfig.ValueExists(configSection, configName2))
-        num2 = InstanceInfo.Infrastructure.SQLConfig.ReadInteger(configSection, configName2);
-      string configName3 = string.Format("MaxThumbHeight.{0}.{1}", (object) Environment.MachineName, (object) Environment.UserName);
-      if (InstanceInfo.Infrastructure.SQLConfig.ValueExists(configSection, configName3))
-        num3 = InstanceInfo.Infrastructure.SQLConfig.ReadInteger(configSection, configName3);
-      if (num1 == 1)
+      string resizeModeName = string.Format("ThumbResizeMode.{0}.{1}", Environment.MachineName, Environment.UserName);
+      if (InstanceInfo.Infrastructure.SQLConfig.ValueExists(configSection, resizeModeName))
+        resizeMode = InstanceInfo.Infrastructure.SQLConfig.ReadInteger(configSection, resizeModeName);
+      string maxWidthName = string.Format("MaxThumbWidth.{0}.{1}", Environment.MachineName, Environment.UserName);
+      if (InstanceInfo.Infrastructure.SQLConfig.ValueExists(configSection, maxWidthName))
+        maxWidth = InstanceInfo.Infrastructure.SQLConfig.ReadInteger(configSection, maxWidthName);
+      string maxHeightName = string.Format("MaxThumbHeight.{0}.{1}", Environment.MachineName, Environment.UserName);
+      if (InstanceInfo.Infrastructure.SQLConfig.ValueExists(configSection, maxHeightName))
+        maxHeight = InstanceInfo.Infrastructure.SQLConfig.ReadInteger(configSection, maxHeightName);
+      if (resizeMode == 1)
       {
-        maxSize = new Size(num2, num3);
+        maxSize = new Size(maxWidth, maxHeight);
         return true;
       }
       else
@@ -474,7 +474,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
       // Subscribed on every call. The handler removes itself after the first LogFinish, and Dispose
       // removes it when no log finished.
       LogManager.LogFinish += new LogManager.LogManagerEventHandler(this.LogManager_LogFinish);
-      DataConnector connector = (DataConnector) this._connector;
+      DataConnector connector = this._connector;
       connector.ImportCustomer = this.importAccounts;
       connector.ImportOrder = this.importOrders;
       connector.ImportProduct = this.importProducts;
@@ -592,9 +592,9 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
       {
         this.Debug("clientControl_OnCompletedDownloadAction: download failed?");
         if (args.Error != null)
-          this.Debug("  error " + (object) args.Error.GetType().Name + ": " + args.Error.Message);
+          this.Debug("  error " + args.Error.GetType().Name + ": " + args.Error.Message);
         this.pControlHolder.Controls.Clear();
-        this.pControlHolder.Controls.Add((Control) this.resultControl);
+        this.pControlHolder.Controls.Add(this.resultControl);
         this.resultControl.Dock = DockStyle.Fill;
         if (this.Wizard != null)
           this.Wizard.EnableMoveToNextStep();
@@ -623,7 +623,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
       if (this.ExchangeWizard != null)
         this.ExchangeWizard.DataWereChanged = true;
       this.pControlHolder.Controls.Clear();
-      this.pControlHolder.Controls.Add((Control) this.resultControl);
+      this.pControlHolder.Controls.Add(this.resultControl);
       this.resultControl.ProtocolPath = this.clientControl.ProtocolPath;
       this.Debug("clientControl_OnCompletedUploadAction: clientControl.ProtocolPath=" + this.clientControl.ProtocolPath);
       this.Debug("clientControl_OnCompletedUploadAction: calling UpdateGuiData, resultControl.LogFolder=" + this.resultControl.LogFolder);
@@ -631,10 +631,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
       this.Debug("clientControl_OnCompletedUploadAction: after UpdateGuiData");
       this.resultControl.Dock = DockStyle.Fill;
       if (args.Error != null)
-        this.Debug("  error " + (object) args.Error.GetType().Name + ": " + args.Error.Message);
-      bool flag = true;
-      if (!flag)
-        return;
+        this.Debug("  error " + args.Error.GetType().Name + ": " + args.Error.Message);
       if (this.ExchangeCompleted != null)
       {
         ResultData resultData = args;
@@ -732,7 +729,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
           this.exchangeActive = false;
           this.resultControl.UpdateGuiData((int) args.Result, args.Error, "UPLOAD");
           this.pControlHolder.Controls.Clear();
-          this.pControlHolder.Controls.Add((Control) this.resultControl);
+          this.pControlHolder.Controls.Add(this.resultControl);
           this.resultControl.Dock = DockStyle.Fill;
           if (this.Wizard != null)
             this.Wizard.EnableMoveToNextStep();
@@ -745,7 +742,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
         this.Debug("clientControl_OnCompletedESAction: finishing");
         this.clientControl.ClearProgress();
         this.pControlHolder.Controls.Clear();
-        this.pControlHolder.Controls.Add((Control) this.resultControl);
+        this.pControlHolder.Controls.Add(this.resultControl);
         this.resultControl.Dock = DockStyle.Fill;
         if (this.Wizard != null)
           this.Wizard.EnableMoveToNextStep();
@@ -764,7 +761,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
     /// </summary>
     private void LogManager_LogFinish(LogManagerEventArgs e)
     {
-      this.Debug(string.Format("LogManager_LogFinish, action: {0}, result: {1}", (object) e.Action, (object) e.CompleteState));
+      this.Debug(string.Format("LogManager_LogFinish, action: {0}, result: {1}", e.Action, e.CompleteState));
       LogManager.LogFinish -= new LogManager.LogManagerEventHandler(this.LogManager_LogFinish);
       this.resultControl.LogFolder = e.LogFolder;
       try
@@ -868,10 +865,10 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
     {
       if (this._InvokeInfo == null || this._InvokeInfo.InvokeType != EnumExchangeInvokeType.Queued || !this._debugEnabled)
         return;
-      ProgressChangedEventArgs e = new ProgressChangedEventArgs(0, (object) ("Debug: " + msg));
+      ProgressChangedEventArgs e = new ProgressChangedEventArgs(0, "Debug: " + msg);
       if (this.OnProgressChanged == null)
         return;
-      this.OnProgressChanged((object) this, e);
+      this.OnProgressChanged(this, e);
     }
 
     /// <summary>
@@ -905,7 +902,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
         this.clientControl.OnActionsCreated += new EventHandler<ActionsCreatedEventArgs>(this.clientControl_OnActionsCreated);
         this.clientControl.OnMaxActionValueSet += new EventHandler<MaxActionValueSetEventArgs>(this.clientControl_OnMaxActionValueSet);
         this.pControlHolder.Controls.Clear();
-        this.pControlHolder.Controls.Add((Control) this.clientControl);
+        this.pControlHolder.Controls.Add(this.clientControl);
         if (!this.import && this.beforeExportDownloadFromServer)
           this.LoadDataFromServer();
         else
@@ -921,7 +918,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
         if (!silentMode)
           Quaretix.InShop.Designer.Codebooks.ProtocolSender.Instance.LogException(ex, this.Infrastructure);
         this.pControlHolder.Controls.Clear();
-        this.pControlHolder.Controls.Add((Control) this.resultControl);
+        this.pControlHolder.Controls.Add(this.resultControl);
         this.resultControl.Dock = DockStyle.Fill;
         // ExchangeCompleted is raised here only when no async step was started, so callers never
         // get a completion both from here and from a handler.
