@@ -83,7 +83,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
             this.cbExportOrders.TabIndex = 2;
             this.cbExportOrders.Text = "export objednavek";
             this.cbExportOrders.UseVisualStyleBackColor = true;
-            this.cbExportOrders.CheckedChanged += new System.EventHandler(this.cbExportProducts_CheckedChanged);
+            this.cbExportOrders.CheckedChanged += new System.EventHandler(this.cbExportOrders_CheckedChanged);
             // 
             // rbExportAccountsAll
             // 

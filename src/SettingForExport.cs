@@ -168,7 +168,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
             this.ExchangeWizard.ConnectorManager.Settings.ExportAccounts = cbExportAccounts.Checked;
         }
 
-        private void cbExportProducts_CheckedChanged(object sender, EventArgs e)
+        private void cbExportOrders_CheckedChanged(object sender, EventArgs e)
         {
             grbExportOrders.Enabled = cbExportOrders.Checked;
             this.ExchangeWizard.ConnectorManager.Settings.ExportOrders = cbExportOrders.Checked;

@@ -31,7 +31,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
                 string bindingsSettings = null;
                 List<string> mappingSettings = null;
                 BasicCollection localValues = null;
-                bool hasTypeAttribute = false;
+                bool enableAppendMappings = false;
                 // These defaults are used for General and OrderState, which have no local list or
                 // external lookup here.
                 UniversalXMLCodebooks.GetMappingExternalValues getVals = delegate { return new List<DatabaseRow>(); };
@@ -45,9 +45,9 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
                         bindingsSettings = UniversalSettingsIndividual.PriceListBindings;
                         mappingSettings = UniversalSettingsIndividual.PriceListMapping;
                         localValues = InstanceInfo.Infrastructure.BusinessCore.GetPriceLists();
-                        // Only price lists set the type attribute flag; every other tab leaves it
+                        // Only price lists allow appending mappings; every other tab leaves it
                         // false.
-                        hasTypeAttribute = true;
+                        enableAppendMappings = true;
 
                         getLocalValString = delegate(ISObjectBase o)
                         {
@@ -155,7 +155,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
 
                 // Every item, General included, gets the same prepare delegate built from the
                 // connector manager and the external data path.
-                _settings.Add(tabType, new TabMappingSettingsItem(bindings, mappingSettings, localValues, hasTypeAttribute,
+                _settings.Add(tabType, new TabMappingSettingsItem(bindings, mappingSettings, localValues, enableAppendMappings,
                                                     UniversalXMLCodebooks.PrepareMappingExternalValuesFunct(connectorManager, targetMappingExternalDataPath), getVals, getLocalValString));
             }//foreach
         }
