@@ -422,10 +422,10 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
 			{
 				IntPtr handle = this.tcUniversalSettings.Handle;
 
-				List<string> il = DataConnectorDeployer.GetAllConfigIdentityNames(typeof(UniversalXMLConnector));
+				List<string> configIdentityNames = DataConnectorDeployer.GetAllConfigIdentityNames(typeof(UniversalXMLConnector));
                 if (cmbConfigFile.Items.Count == 0){
 				
-					foreach (string str in il)
+					foreach (string str in configIdentityNames)
 					{
 						cmbConfigFile.Items.Add(str);
 					}
@@ -446,10 +446,10 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
 				_bindCollectionsParent.Initialize("Base", configuration.Channels.Import.UniversalBindings, null, this, panelMasterCommunication, 0);
 				_bindCollectionsParent.LoadData(_lBindingsSettingsParent, null, null);
 
-				string executeFolder = Path.Combine(Path.Combine(DataConnectorDeployer.GetDocumentRootFolder(typeof(UniversalXMLConnector), null), "Mapping"), this._connectorManager.UniversalXMLSettings.ConfigIdentityName);
-				Directory.CreateDirectory(executeFolder);
+				string mappingFolder = Path.Combine(Path.Combine(DataConnectorDeployer.GetDocumentRootFolder(typeof(UniversalXMLConnector), null), TabMappingSettings.MappingFolderName), this._connectorManager.UniversalXMLSettings.ConfigIdentityName);
+				Directory.CreateDirectory(mappingFolder);
 				
-				this._mapSettings = new TabMappingSettings(_connectorManager, executeFolder, _connectorManager.Settings);
+				this._mapSettings = new TabMappingSettings(_connectorManager, mappingFolder, _connectorManager.Settings);
 				this._mapCollections = new TabMappingCollections();
 				this._mapCollections.Initialize(configuration, this, this.tcUniversalSettings, 2);
 				this._mapCollections.LoadData(this._mapSettings, this._lBindingsSettingsParent);
@@ -525,10 +525,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
 			InstanceInfo.Infrastructure.ModuleManager.InterModuleMethodInvoker.InvokeModuleMethod(new Guid("7B5C485D-35E2-437b-96D9-74874800D58E"), false, "Refresh");
 			InstanceInfo.Infrastructure.ModuleManager.InterModuleMethodInvoker.InvokeModuleMethod(new Guid("2691A3A4-0AF7-462b-9BC8-71919F7EB9AF"), false, "Refresh");
 			InstanceInfo.Infrastructure.ModuleManager.InterModuleMethodInvoker.InvokeModuleMethod(new Guid("1D518F87-CD77-405d-97EE-C0621487B75A"), false, "Refresh");
-			InstanceInfo.Infrastructure.ModuleManager.InterModuleMethodInvoker.InvokeModuleMethod(new Guid("FDFE6679-F551-4773-96A9-3E84B009E92F"), false, "Refresh", new object[1]
-		{
-		"Manufacturers,Properties"
-			});
+			InstanceInfo.Infrastructure.ModuleManager.InterModuleMethodInvoker.InvokeModuleMethod(new Guid("FDFE6679-F551-4773-96A9-3E84B009E92F"), false, "Refresh", new object[] { "Manufacturers,Properties" });
 		}
 
 		public bool SaveEnable()
@@ -569,12 +566,12 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
             }
 		}
 		
-		private void pnlClientArea_Paint(object sender, PaintEventArgs e)
+		private void ModuleControl_Paint(object sender, PaintEventArgs e)
 		{
 			ColorElementData colorElement = ThemeColorManager.GetColorElementData(ColorElement.PanelBackground);
-			using (LinearGradientBrush br2 = new LinearGradientBrush(this.ClientRectangle, colorElement.FirstColor, colorElement.SecondColor, colorElement.GradientAngle))
+			using (LinearGradientBrush brush = new LinearGradientBrush(this.ClientRectangle, colorElement.FirstColor, colorElement.SecondColor, colorElement.GradientAngle))
 			{
-				e.Graphics.FillRectangle(br2, this.ClientRectangle);
+				e.Graphics.FillRectangle(brush, this.ClientRectangle);
 			}
 		}
 
@@ -2049,7 +2046,7 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
 			this.Name = "ModuleControl";
 			this.Size = new System.Drawing.Size(825, 813);
 			this.Load += new System.EventHandler(this.ModuleControl_Load);
-			this.Paint += new System.Windows.Forms.PaintEventHandler(this.pnlClientArea_Paint);
+			this.Paint += new System.Windows.Forms.PaintEventHandler(this.ModuleControl_Paint);
 			this.toolStrip1.ResumeLayout(false);
 			this.toolStrip1.PerformLayout();
 			this.tpHistory.ResumeLayout(false);
