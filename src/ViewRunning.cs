@@ -348,12 +348,9 @@ namespace Quaretix.InShop.Designer.Modules.UniversalXMLConnectorModule
     /// </summary>
     private string getProtocolPath()
     {
-      string warehouseSubdir = null;
-      if (this.IsScheduled)
-        warehouseSubdir = this.Infrastructure.WarehouseIndex.ToString();
       string folder = this.Infrastructure.DesignerPaths.LocalUser;
       if (this.IsScheduled)
-        folder = Path.Combine(folder, warehouseSubdir);
+        folder = Path.Combine(folder, this.getWarehouseSubdir());
       if (!Directory.Exists(folder))
         Directory.CreateDirectory(folder);
       return Path.Combine(folder, "ExchangeProtocol.xml");
